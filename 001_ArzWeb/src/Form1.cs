@@ -48,8 +48,8 @@ namespace ArzWeb
                 wbarz.Refresh(WebBrowserRefreshOption.Completely);
             }
             catch { }
-            // The file is written and the program exits only after the ounce value was read.
-            // Otherwise the timer retries.
+            // The file is written only after the rates were read and converted, and the program
+            // exits only after it was written. Otherwise the timer retries.
             if (ONC != "")
             {
                 try
@@ -75,9 +75,9 @@ namespace ArzWeb
                             sw.Close();
                         }
                     }
+                    Application.Exit();
                 }
                 catch { }
-                Application.Exit();
             }
             timer1.Enabled = true;
             timer1.Interval = 2000;
@@ -170,9 +170,8 @@ namespace ArzWeb
                 try
                 {
                     // Only the first comma is removed, for example "1,234.5" becomes "1234.5".
-                    // With no comma, IndexOf returns -1 and Remove throws. The catch then leaves
-                    // every field below as read from the page.
-                    this.ONC = this.ONC.Remove(this.ONC.IndexOf(","), 1);
+                    // A value with no comma stays as it is.
+                    if (this.ONC.IndexOf(",") >= 0) { this.ONC = this.ONC.Remove(this.ONC.IndexOf(","), 1); }
                     // Dividing by Gr.Toman converts rial to toman.
                     this.MES = (Gr.ToInt32(this.MES) / Gr.Toman).ToString();
                     this.MES = Gr.numspaceFarsi(this.MES, 11, 0, true, true, ",", true, false);
@@ -188,9 +187,12 @@ namespace ArzWeb
                     this.DOL = (Gr.ToInt32(this.DOL) / Gr.Toman).ToString();
                     this.DER = (Gr.ToInt32(this.DER) / Gr.Toman).ToString();
                 }
-                catch { }
+                // A figure that fails to convert empties ONC, so no file in mixed rial and toman
+                // is written and the tick retries.
+                catch { this.ONC = ""; }
             }
-            catch { }
+            // So does a missing row or cell, so no file with blank fields is written.
+            catch { this.ONC = ""; }
         }
 
     }
