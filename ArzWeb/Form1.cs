@@ -54,13 +54,12 @@ namespace ArzWeb
             {
                 try
                 {
-                    Encoding ender = System.Text.Encoding.GetEncoding("UTF-8");
                     // FileMode.CreateNew throws if the file exists, so the old file must be
                     // removed first.
-                    System.IO.File.Delete(@"c:\\solravo\\ArzWeb\\ArzWeb.txt");
+                    System.IO.File.Delete(@"c:\solravo\ArzWeb\ArzWeb.txt");
                     using (System.IO.FileStream fs = new System.IO.FileStream(@"c:\solravo\ArzWeb\ArzWeb.txt", System.IO.FileMode.CreateNew))
                     {
-                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, ender))
+                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, Encoding.UTF8))
                         {
                             // The other program reads this line order, so keep it. EMA is written
                             // before BAH here, unlike the order in which they are read.
