@@ -170,7 +170,8 @@ namespace ArzWeb
                 {
                     // Only the first comma is removed, for example "1,234.5" becomes "1234.5".
                     // A value with no comma stays as it is.
-                    if (this.ONC.IndexOf(",") >= 0) { this.ONC = this.ONC.Remove(this.ONC.IndexOf(","), 1); }
+                    int comma = this.ONC.IndexOf(",");
+                    if (comma >= 0) { this.ONC = this.ONC.Remove(comma, 1); }
                     // Dividing by Gr.Toman converts rial to toman.
                     this.MES = (Gr.ToInt32(this.MES) / Gr.Toman).ToString();
                     this.MES = Gr.numspaceFarsi(this.MES, 11, 0, true, true, ",", true, false);
